@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// A lazily created plain class rather than a component, so its counts survive scene loads.
+/// tamto_count1 counts boxed bottles (goal 3) and tamto_count counts basket items (goal 10).
+/// </summary>
+public class GameManager
+{
+	public int tamto_count;
+	public int tamto_count1;
+	
+	private  GameManager ()
+	{
+		
+	}
+
+	private static GameManager instance;
+
+	public static GameManager Instance {
+		get 
+		{
+			if(instance==null)
+			{
+				instance=new GameManager();
+				
+			}
+			return instance;
+		}
+	}
+	public Vector3 is_old_position;
+	public bool fill;
+	public bool fill2;
+
+
+
+	public bool fill3;
+}
