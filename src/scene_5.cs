@@ -113,13 +113,13 @@ public class Scene_5 : MonoBehaviour {
 
             GameObject.Find("Vector-Smart-Object-3").GetComponent<SpriteRenderer>().enabled = true;
 
-            GameObject.Find("handle2_Button (7)").GetComponent<Button>().enabled = false;
+            GameObject.Find("handle2_Button (5)").GetComponent<Button>().enabled = false;
 
 
             // The lever that stops this step is held disabled for three seconds so the shake and
             // juicing sound are not stopped straight after they start.
             yield return new WaitForSeconds(3);             									
-			GameObject.Find("handle2_Button (7)").GetComponent<Button>().enabled = true;     			          
+			GameObject.Find("handle2_Button (5)").GetComponent<Button>().enabled = true;     			          
         
         }
 
@@ -193,10 +193,10 @@ public class Scene_5 : MonoBehaviour {
 
 			iTween.ShakeRotation(GameObject.Find("center"), iTween.Hash("z", 10f, "time", 30f, "speed", 10f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
 
-            GameObject.Find("handle2_Button (6)").GetComponent<Button>().enabled = false;
+            GameObject.Find("handle2_Button (4)").GetComponent<Button>().enabled = false;
 
             yield return new WaitForSeconds(3);             									
-            GameObject.Find("handle2_Button (6)").GetComponent<Button>().enabled = true;     			          
+            GameObject.Find("handle2_Button (4)").GetComponent<Button>().enabled = true;     			          
         
         }
 

@@ -120,9 +120,11 @@ public class JobTests
 			load Scene_5
 			click handle2_Button (4) Button_Handle_Mode_2
 			click handle2_Button (5) Button_Handle_Mode
+			click handle2_Button (5) Button_Handle_Mode
 			wait 3.1
 			click handle2_Button (5) Button_Handle_Mode
 			wait 2.1
+			click handle2_Button (4) Button_Handle_Mode_2
 			click handle2_Button (4) Button_Handle_Mode_2
 			wait 3.1
 			click handle2_Button (4) Button_Handle_Mode_2
@@ -149,7 +151,8 @@ public class JobTests
 			click Next_button Next_Button
 			wait 0.1
 			""");
-		Assert.Contains("handle2_Button (4) is disabled: the tap is ignored", output);
+		Assert.Equal(2, Count(output, "handle2_Button (4) is disabled: the tap is ignored"));
+		Assert.Contains("handle2_Button (5) is disabled: the tap is ignored", output);
 		Assert.Equal(6, Count(output, "juicer-juicing-vegetables (1) AudioSource Play"));
 		Assert.Equal(6, Count(output, "juicer-juicing-vegetables (1) AudioSource Stop"));
 		string[] shows = output.Split("center: ");
