@@ -40,7 +40,8 @@ public event System.Action ActionUpEvent;
 		// tag goes to a third zone. Each zone is a world-space rectangle with exclusive bounds.
 		if(transform.tag=="t2")// ਜੇ ਟ੍ਰਾਂਸਫ਼ਰਮ ਦਾ ਟੈਗ ਈਕਵਲ t2 ਹੈ ਤਾਂ
 		{
-			GameObject.Find("short-box-drags-on-wooden-surface_MJ-9uHNO (1)").GetComponent<AudioSource>().Play();// ਇਹ ਆਡਿਓ ਦੀ ਵਰਤੋਂ ਕਰੋ
+			AudioSource dragSound = GameObject.Find("short-box-drags-on-wooden-surface_MJ-9uHNO (1)").GetComponent<AudioSource>();// ਇਹ ਆਡਿਓ ਦੀ ਵਰਤੋਂ ਕਰੋ
+			if(!dragSound.isPlaying) dragSound.Play();
 			// Box zone: 1.37 < x < 3.33 and -0.84 < y < -0.27.
 			if(gameObject.transform.position.x>1.37f)//ਫੇਰ ਜੇ ਇਹ ਗੇਮ ਆਬਜੈਕਟ ਦੀ ਪੋਜ਼ੀਸ਼ਨ ਐਕਸ ਗਰੇਟਰ 1.37f ਹੈ ਤਾ
 			{
@@ -78,7 +79,8 @@ public event System.Action ActionUpEvent;
 		}
 		else if(transform.tag=="t1")//ਨਹੀਂ ਤਾਂ ਜੇ ਟ੍ਰਾਂਸਫਰ ਦਾ ਟੈਗ ਬਰਾਬਰ ਹੈ t1
 		{
-			GameObject.Find("short-box-drags-on-wooden-surface_MJ-9uHNO (1)").GetComponent<AudioSource>().Play();//ਇਹ ਆਡਿਓ ਦੀ ਵਰਾਤੋਂ ਕਰੋ 
+			AudioSource dragSound = GameObject.Find("short-box-drags-on-wooden-surface_MJ-9uHNO (1)").GetComponent<AudioSource>();//ਇਹ ਆਡਿਓ ਦੀ ਵਰਾਤੋਂ ਕਰੋ 
+			if(!dragSound.isPlaying) dragSound.Play();
 			// Basket zone: 3.7 < x < 6.24 and -2.28 < y < -1.06.
 			if(gameObject.transform.position.x>3.7f)//ਜੇ ਇਹ ਗੇਮ ਆਬਜੈਕਟ ਦੀ ਪੋਜ਼ੀਸ਼ਨ ਐਕਸ ਗਰੇਟਰ 3.7f ਹੈ 
 			{

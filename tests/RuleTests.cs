@@ -36,5 +36,7 @@ public class RuleTests
 		Assert.Contains("bottle: active True, position (-0.68, -0.84, 0.00), local (-0.68, -0.84, 0.00), rotation z 0.00, tag t2, parent none", output);
 		Assert.Contains("tag t2, parent box", output);
 		Assert.DoesNotContain("box BoxCollider.enabled = False", output);
+		// The drag sound starts once and plays on through later drags; each drop into the box plays it anew.
+		Assert.Equal(3, Count(output, "short-box-drags-on-wooden-surface_MJ-9uHNO (1) AudioSource Play"));
 	}
 }
