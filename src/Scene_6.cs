@@ -26,7 +26,7 @@ public class Scene_6 : MonoBehaviour {
         GameObject.Find ("On_Button (2)").GetComponent<Button> ().enabled = false;
         GameObject.Find ("On_Button (3)").GetComponent<Button> ().enabled = false;
        
-        iTween.MoveTo (GameObject.Find ("backbox"), iTween.Hash ("Position", new Vector3 (-2.620000f, -0.9728041f, 0f), "time", 3f, "islocal", true));
+        iTween.MoveTo (GameObject.Find ("backbox"), iTween.Hash ("Position", new Vector3 (-2.62f, -0.9728041f, 0f), "time", 3f, "islocal", true));
         // Shows the hint sprite one second after the backbox tween starts.
         Invoke ("ind", 1f);
 	}
@@ -86,7 +86,7 @@ public class Scene_6 : MonoBehaviour {
             GameObject.Find("jg-032316-sfx-juicer-juicing-vegetables (1)").GetComponent<AudioSource>().Stop();
             // Only x changes between steps: -2.62, -0.82, 1.07 and 3.2, while y stays at
             // -0.9728041.
-            iTween.MoveTo (GameObject.Find ("backbox"), iTween.Hash ("Position", new Vector3 (-0.820000f, -0.9728041f, 0f), "time", 3f, "islocal", true));
+            iTween.MoveTo (GameObject.Find ("backbox"), iTween.Hash ("Position", new Vector3 (-0.82f, -0.9728041f, 0f), "time", 3f, "islocal", true));
             GameObject.Find("Vector-Smart-Object-3 (1)").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("On_Button (1)").GetComponent<Button>().enabled = true;
         }
@@ -124,7 +124,7 @@ public class Scene_6 : MonoBehaviour {
             yield return new WaitForSeconds(1.5f);
             GameObject.Find("after_mixing_-better-copy").GetComponent<Animator>().enabled = false;
             GameObject.Find("jg-032316-sfx-juicer-juicing-vegetables (1)").GetComponent<AudioSource>().Stop();
-            iTween.MoveTo(GameObject.Find("backbox"), iTween.Hash("Position", new Vector3(1.070000f, -0.9728041f, 0f), "time", 3f, "islocal", true));
+            iTween.MoveTo(GameObject.Find("backbox"), iTween.Hash("Position", new Vector3(1.07f, -0.9728041f, 0f), "time", 3f, "islocal", true));
             GameObject.Find("Vector-Smart-Object-3 (2)").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("On_Button (2)").GetComponent<Button>().enabled = true;
         }
@@ -211,7 +211,7 @@ public class Scene_6 : MonoBehaviour {
             // Finds this scene's own Scene_6 through the object named "Scene__6" to reveal the
             // next button.
             GameObject.Find("Scene__6").GetComponent<Scene_6>().mybutton.gameObject.SetActive(true);
-            iTween.MoveTo(GameObject.Find("backbox"), iTween.Hash("Position", new Vector3(9.550000f, -0.9728041f, 0f), "time", 3f, "islocal", true));
+            iTween.MoveTo(GameObject.Find("backbox"), iTween.Hash("Position", new Vector3(9.55f, -0.9728041f, 0f), "time", 3f, "islocal", true));
             GameObject.Find("particle1 (1)").GetComponent<AudioSource>().Play();
             GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();
         }

@@ -14,7 +14,7 @@ public class Scene_8 : MonoBehaviour {
         GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();
         // Bottles slide in over 3 seconds at x -2, 0.31 and 2.39.
         iTween.MoveTo(GameObject.Find("bottel-empty"), iTween.Hash("Position", new Vector3(-2f, -0.94f, 0f), "time", 3f, "islocal", true));
-        iTween.MoveTo(GameObject.Find("bottel-empty (1)"), iTween.Hash("Position", new Vector3(0.310000f, -0.96f, 0f), "time", 3f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("bottel-empty (1)"), iTween.Hash("Position", new Vector3(0.31f, -0.96f, 0f), "time", 3f, "islocal", true));
         iTween.MoveTo(GameObject.Find("bottel-empty (2)"), iTween.Hash("Position", new Vector3(2.39f, -0.99f, 0f), "time", 3f, "islocal", true));
        GameObject.Find("Button (4)").GetComponent<Button>().enabled = false;
         GameObject.Find("Button (5)").GetComponent<Button>().enabled = false;
@@ -162,9 +162,9 @@ public class Scene_8 : MonoBehaviour {
         GameObject.Find("b3").GetComponent<SpriteRenderer>().enabled = true;
         yield return new WaitForSeconds(3f);
         // Bottles leave to x 7.99, 10.79 and 12.92, with y raised to -0.7914.
-        iTween.MoveTo(GameObject.Find("bottel-empty"), iTween.Hash("Position", new Vector3(7.990000f, -0.7914f, 0f), "time", 3f, "islocal", true));
-        iTween.MoveTo(GameObject.Find("bottel-empty (1)"), iTween.Hash("Position", new Vector3(10.790000f, -0.7914f, 0f), "time", 3f, "islocal", true));
-        iTween.MoveTo(GameObject.Find("bottel-empty (2)"), iTween.Hash("Position", new Vector3(12.920000f, -0.7914f, 0f), "time", 3f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("bottel-empty"), iTween.Hash("Position", new Vector3(7.99f, -0.7914f, 0f), "time", 3f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("bottel-empty (1)"), iTween.Hash("Position", new Vector3(10.79f, -0.7914f, 0f), "time", 3f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("bottel-empty (2)"), iTween.Hash("Position", new Vector3(12.92f, -0.7914f, 0f), "time", 3f, "islocal", true));
         GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();
         GameObject.Find("particle1 (1)").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(2f);
