@@ -26,7 +26,7 @@ public class Scene_7 : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             // Escape loads build index 1, not a scene by name.
-            Application.LoadLevel(01);
+            Application.LoadLevel(1);
         }
 	}
 	public void Button_On(){

@@ -30,7 +30,7 @@ public class Scene_8 : MonoBehaviour {
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            Application.LoadLevel(01);
+            Application.LoadLevel(1);
         }
         // Fill amounts grow 0.01 per frame, so fill speed depends on frame rate; at 60 fps an
         // empty bar fills in about 1.7 seconds. Image clamps fillAmount to 1, and the flags are
