@@ -27,7 +27,7 @@ public event System.Action ActionUpEvent;
 		}
 		// The start position lives in the shared GameManager, so only one drag at a time can be
 		// restored correctly.
-		GameManager.Instance.is_old_position = gameObject.transform.position; // ਇਸ ਗੇਮ ਆਬਜੈਕਟ ਦੀ ਪੁਰਾਣੀ ਪੋਜ਼ੀਸ਼ਨ ਹੈ
+		GameManager.Instance.old_position = gameObject.transform.position; // ਇਸ ਗੇਮ ਆਬਜੈਕਟ ਦੀ ਪੁਰਾਣੀ ਪੋਜ਼ੀਸ਼ਨ ਹੈ
 	}
 
 	void OnMouseDrag()//ਫੇਰ ਮਾਓਸ ਦਾ ਡਰੈੱਗ ਈਵੇਂਟ
@@ -152,7 +152,7 @@ public event System.Action ActionUpEvent;
 	void OnMouseUp()// ਮਾਊਜ ਦਾ ਅਪ ਈਵੇਂਟ
 	{
 		// Any release that still reaches Drag returns the object to where the drag began.
-		gameObject.transform.position = GameManager.Instance.is_old_position;// ਇਸ ਗੇਮ ਆਬਜੈਕਟ ਦਾ ਟ੍ਰਾਂਸਫਰਮ ਦੀ ਪੋਜ਼ੀਸ਼ਨ ਆਈਜ਼ ਇਸ ਗੇਮ ਮੈਨੇਜ਼ਰ ਇੰਸਟੈਂਸ ਦਾ ਇਸ ਓਲਡ ਪੋਜ਼ੀਸ਼ਨ ਹੈ
+		gameObject.transform.position = GameManager.Instance.old_position;// ਇਸ ਗੇਮ ਆਬਜੈਕਟ ਦਾ ਟ੍ਰਾਂਸਫਰਮ ਦੀ ਪੋਜ਼ੀਸ਼ਨ ਆਈਜ਼ ਇਸ ਗੇਮ ਮੈਨੇਜ਼ਰ ਇੰਸਟੈਂਸ ਦਾ ਇਸ ਓਲਡ ਪੋਜ਼ੀਸ਼ਨ ਹੈ
 		
 		Cursor.visible = true;//ਕਸਰਸ ਨੂੰ ਵਿਜ਼ੀਬਰ ਟਰੂ ਹੈ
 		if (ActionUpEvent != null) // ਜੇ ਐਕਸ਼ਨ ਅਪ ਈਵੇਂਟ ਇਕਵਲ ਨਹੀਂ ਹੈ ਤਾਂ

@@ -27,7 +27,7 @@ public class GameManager
 			return instance;
 		}
 	}
-	public Vector3 is_old_position;
+	public Vector3 old_position;
 	public bool fill;
 	public bool fill2;
 
