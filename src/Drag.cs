@@ -56,14 +56,14 @@ public event System.Action ActionUpEvent;
 							// runs. Afterwards no drag reaches this object, so it counts once and
 							// OnMouseUp no longer snaps it back.
 							Destroy(this.gameObject.GetComponent<Drag>());//ਇਹ ਡਰੈੱਗ ਸਕਰਿਪਟ ਨੂੰ ਡੀਲੀਟ ਕਰੋ
-								GameManager.Instance.tamto_count1+=1;//ਇਸ ਗੈਮ ਮੈਨੇਜਰ ਸਕਰਿਪਟ ਟੈਮਟੋ ਕਾਉਂਟ 1 ਨੂੰ 1 + ਵੱਧਾਓ
+								GameManager.Instance.bottle_count+=1;//ਇਸ ਗੈਮ ਮੈਨੇਜਰ ਸਕਰਿਪਟ ਬੋਤਲ ਕਾਉਂਟ ਨੂੰ 1 + ਵੱਧਾਓ
 								this.gameObject.transform.parent=GameObject.Find("Scene_9").GetComponent<Scene_9>().box.transform;//ਇਹ ਗੇਮ ਆਬਜੈਕਟ ਦਾ ਪੇਰੇਂਟ ਈਕਵਲ ਹੈ   ਇਹ ਸੀਨ 9 ਕੰਪੋਨੈਂਟ ਵਿੱਚ ਗੇਮ ਆਬਜੈਕਟ ਬਾਕਸ ਦਾ ਟ੍ਰਾਂਸਫਰਮ ਹੈ
 								// pos is set per object, and the tween runs in world space because
 								// islocal is not given.
 								iTween.MoveTo(this.gameObject,iTween.Hash("position",pos,"time",0.5f,"easetype",iTween.EaseType.linear));//ਆਈ ਟਵੀਨ ਦੀ ਵਰਤੋਂ  ਮੂਵ  
 								// Three bottles fill the box. The box collider is then switched
 								// off and Next_ slides in.
-								if(GameManager.Instance.tamto_count1==3)// ਜੇ ਇਸ ਗੇਮ ਮਾਨੇਜਰ ਟੈਮਟੋ ਕਾਉਂਟ 1 ਈਕਵਲ 3 ਹੈ
+								if(GameManager.Instance.bottle_count==3)// ਜੇ ਇਸ ਗੇਮ ਮਾਨੇਜਰ ਬੋਤਲ ਕਾਉਂਟ ਈਕਵਲ 3 ਹੈ
 								{
 								GameObject.Find("Vector-Smart-Object-3").GetComponent<SpriteRenderer>().enabled=false;// ਇਹ ਸਪ੍ਰਾਈਟ ਰੈਂਡਰ ਨੂੰ ਕੰਪੋਨੈਂਟ ਦੀ ਵਰਤੋਂ ਕਰੋ ਤਾਂ ਇਹ ਗੇਮ ਆਬਜੈਕਟ ਨੂੰ ਗਾਇਬ ਕਰੋ 
 									Debug.Log("aaa");

@@ -2,12 +2,12 @@ using UnityEngine;
 
 /// <summary>
 /// A lazily created plain class rather than a component, so its counts survive scene loads.
-/// tamto_count1 counts boxed bottles (goal 3) and tamto_count counts basket items (goal 10).
+/// bottle_count counts boxed bottles (goal 3) and tamto_count counts basket items (goal 10).
 /// </summary>
 public class GameManager
 {
 	public int tamto_count;
-	public int tamto_count1;
+	public int bottle_count;
 	
 	private  GameManager ()
 	{
