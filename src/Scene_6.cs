@@ -163,7 +163,7 @@ public class Scene_6 : MonoBehaviour {
             yield return new WaitForSeconds(1.5f);
             GameObject.Find("after_mixing_-better-copy").GetComponent<Animator>().enabled = false;
             GameObject.Find("jg-032316-sfx-juicer-juicing-vegetables (1)").GetComponent<AudioSource>().Stop();
-            // Last station before the finish; Button_On_4 then sends the backbox off to x 10.2.
+            // Last station before the finish; Button_On_4 then sends the backbox off to x 9.55.
             iTween.MoveTo(GameObject.Find("backbox"), iTween.Hash("Position", new Vector3(3.2f, -0.9728041f, 0f), "time", 3f, "islocal", true));
             GameObject.Find("Vector-Smart-Object-3 (3)").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("On_Button (3)").GetComponent<Button>().enabled = true;
@@ -205,8 +205,8 @@ public class Scene_6 : MonoBehaviour {
             GameObject.Find("jg-032316-sfx-juicer-juicing-vegetables (1)").GetComponent<AudioSource>().Stop();
             // The extra 3 second pause holds the final state on screen before the backbox leaves.
             yield return new WaitForSeconds(3f);
-            // Both tweens start in the same frame on one object, so which target it settles on
-            // depends on how iTween handles overlapping MoveTo calls.
+            // Both tweens start in the same frame on one object; the later MoveTo replaces this one,
+            // so the backbox settles at x 9.55.
             iTween.MoveTo(GameObject.Find("backbox"), iTween.Hash("Position", new Vector3(10.2f, -0.9728041f, 0f), "time", 3f, "islocal", true));
             // Finds this scene's own Scene_6 through the object named "Scene__6" to reveal the
             // next button.
